@@ -70,7 +70,8 @@ public static class Scene
             ?? throw new ArgumentException("no " + parts[0] + " in this scene");
         var method = script.GetType().GetMethod(parts[1], BindingFlags.Public | BindingFlags.Instance)
             ?? throw new ArgumentException("no public method " + target);
-        var args = method.GetParameters().Select(p => Convert.ChangeType(arg, p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
+        var args = method.GetParameters()
+            .Select(p => arg == null && p.HasDefaultValue ? p.DefaultValue : Convert.ChangeType(arg, p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
         method.Invoke(script, args);
     }
 

@@ -1383,7 +1383,7 @@ public class GameController : MonoBehaviour {
 			PlayerPrefs.SetInt("health", PlayerPrefs.GetInt("health") - 1);
 			healthInc = true;
 			healthCount.text = PlayerPrefs.GetInt("health").ToString();
-			health1 = true;
+			StartCoroutine (Waiter2 ());
 		}
 	}
 
@@ -1508,6 +1508,9 @@ public class GameController : MonoBehaviour {
 		if(PlayerPrefs.GetInt("ADSUNLOCK")!=1){
 			Admob.Instance ().removeBanner ("defaultBanner");
 		}
+		mipmap.SetActive (true);
+		ingame.SetActive (true);
+		playerControl.SetActive (true);
 		Time.timeScale = 1;
 		pausePanell.SetActive (false);
 	}

@@ -128,10 +128,11 @@ public class MainMenuUI : MonoBehaviour
         notifyOn = true;
         AudioListener.volume = 1f;
         Time.timeScale = 1f;
-        // Music and sound are stored as on at every launch to match the local flags above, so
-        // OnSetting always shows them as on after a restart.
+        // Music, sound and notifications are stored as on at every launch to match the local flags
+        // above, so OnSetting always shows them as on after a restart.
         PlayerPrefs.SetInt("Music", 1);
         PlayerPrefs.SetInt("Sound",1);
+        PlayerPrefs.SetInt("Notify",1);
         cam = GameObject.FindGameObjectWithTag("MainCamera");
         Admob.Instance().initAdmob("YOUR_ADMOB_BANNER_ID","YOUR_ADMOB_INTERSTITIAL_ID");
         Admob.Instance().loadInterstitial();
@@ -873,30 +874,30 @@ public class MainMenuUI : MonoBehaviour
             rewardedPanel.SetActive(true);
          }else if(PlayerPrefs.GetInt("day3") == 1)
         {
-            dailyCasher.SetActive(false);
-            dailyGolder.SetActive(true);
-            dailyGoldR.text = "500";
+            dailyCasher.SetActive(true);
+            dailyGolder.SetActive(false);
+            dailyCashR.text = "500";
             rewardedPanel.SetActive(true);
         }
         else if(PlayerPrefs.GetInt("day4") == 1)
         {
-            dailyCasher.SetActive(true);
-            dailyGolder.SetActive(false);
-            dailyCashR.text = "50";
+            dailyCasher.SetActive(false);
+            dailyGolder.SetActive(true);
+            dailyGoldR.text = "50";
             rewardedPanel.SetActive(true);
         }
         else if(PlayerPrefs.GetInt("day5") == 1)
         {
-            dailyCasher.SetActive(false);
-            dailyGolder.SetActive(true);
-            dailyGoldR.text = "700";
+            dailyCasher.SetActive(true);
+            dailyGolder.SetActive(false);
+            dailyCashR.text = "700";
             rewardedPanel.SetActive(true);
         }
         else if(PlayerPrefs.GetInt("day6") == 1)
         {
-            dailyCasher.SetActive(true);
-            dailyGolder.SetActive(false);
-            dailyCashR.text = "100";
+            dailyCasher.SetActive(false);
+            dailyGolder.SetActive(true);
+            dailyGoldR.text = "100";
             rewardedPanel.SetActive(true);
         }
     }
