@@ -108,7 +108,7 @@ public static class Scene
             object value =
                 t == typeof(GameObject) ? Inactive(prefix + f.Name)
                 : t == typeof(GameObject[]) ? Enumerable.Range(0, ArrayLength).Select(i => Inactive(prefix + f.Name + "[" + i + "]")).ToArray()
-                : t == typeof(Material[]) ? Enumerable.Range(0, ArrayLength).Select(i => new Material { name = f.Name + "[" + i + "]" }).ToArray()
+                : t == typeof(Material[]) ? Enumerable.Range(0, ArrayLength).Select(i => new Material { name = prefix + f.Name + "[" + i + "]" }).ToArray()
                 : t == typeof(Camera) ? Camera.main
                 : typeof(Component).IsAssignableFrom(t) ? new GameObject(prefix + f.Name).AddComponent(t)
                 : t == typeof(AudioClip) ? new AudioClip { name = f.Name }
