@@ -55,8 +55,8 @@ public static class Program
                 Scene.Wait(Scene.FrameLength);
                 break;
             case "mouse":
-                Engine.Mouse(args[0] != "up", args[0] == "up" ? 0 : float.Parse(args[0], CultureInfo.InvariantCulture),
-                    args[0] == "up" ? 0 : float.Parse(args[1], CultureInfo.InvariantCulture));
+                if (args[0] == "up") Engine.Mouse(false);
+                else Engine.Mouse(true, float.Parse(args[0], CultureInfo.InvariantCulture), float.Parse(args[1], CultureInfo.InvariantCulture));
                 break;
             case "show":
                 foreach (var shown in Scene.Show()) Console.WriteLine("  " + shown);

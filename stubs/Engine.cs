@@ -193,7 +193,7 @@ namespace UnityEngine
         }
 
         /// <summary>Runs an action at the start of the next frame, as a plug-in's callback arrives.</summary>
-        public static void Later(Action action)
+        internal static void Later(Action action)
         {
             later.Add(action);
         }
