@@ -39,7 +39,7 @@ public class EnergyTimer : MonoBehaviour
             System.DateTime oldDate = System.Convert.ToDateTime(savedTime);
             System.DateTime NewDate = System.DateTime.Now;
             System.TimeSpan difference = NewDate.Subtract(oldDate);
-            if (difference.Hours >= 1)
+            if (difference.TotalHours >= 1)
             {
                 PlayerPrefs.SetInt("energy", 40);
             }

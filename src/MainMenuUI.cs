@@ -817,34 +817,33 @@ public class MainMenuUI : MonoBehaviour
                 receiveButton[5].SetActive(true);
             }
 
-            // Only the first collected day in order is hidden and marked as awarded each frame.
-            // Later collected days keep the objects set by DailyRewardCollect.
+            // Every collected day is hidden and marked as awarded each frame.
             if (PlayerPrefs.GetInt("day1")==-1)
             {
                 mainDaily[0].SetActive(false);
                 awardedButton[0].SetActive(true);
             }
-            else if (PlayerPrefs.GetInt("day2")==-1)
+            if (PlayerPrefs.GetInt("day2")==-1)
             {
                 mainDaily[1].SetActive(false);
                 awardedButton[1].SetActive(true);
             }
-            else if (PlayerPrefs.GetInt("day3")==-1)
+            if (PlayerPrefs.GetInt("day3")==-1)
             {
                 mainDaily[2].SetActive(false);
                 awardedButton[2].SetActive(true);
             }
-            else if (PlayerPrefs.GetInt("day4")==-1)
+            if (PlayerPrefs.GetInt("day4")==-1)
             {
                 mainDaily[3].SetActive(false);
                 awardedButton[3].SetActive(true);
             }
-            else if (PlayerPrefs.GetInt("day5")==-1)
+            if (PlayerPrefs.GetInt("day5")==-1)
             {
                 mainDaily[4].SetActive(false);
                 awardedButton[4].SetActive(true);
             }
-            else if (PlayerPrefs.GetInt("day6")==-1)
+            if (PlayerPrefs.GetInt("day6")==-1)
             {
                 mainDaily[5].SetActive(false);
                 awardedButton[5].SetActive(true);

@@ -503,7 +503,7 @@ public class MissionController : MonoBehaviour {
     }
     /// <summary>
     /// Energy is deducted as soon as the sequence starts. After one second of scaled time, the
-    /// briefing is replaced by the loading panels.
+    /// briefing is replaced by the loading panels and the level scene is loaded.
     /// </summary>
     IEnumerator EnergyAnim() {
         missionStar.SetActive(true);
@@ -514,6 +514,7 @@ public class MissionController : MonoBehaviour {
         missionPanel.SetActive(false);
         loadingPanel.SetActive(true);
         LoadingCont.SetActive(true);
+        Application.LoadLevel(1);
         // Lets OnStart respond again after the loading panels are shown.
         click = 0;
     }      

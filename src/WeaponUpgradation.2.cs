@@ -704,10 +704,9 @@ public partial class WeaponUpgradation : MonoBehaviour
         }
     }
     /// <summary>
-    /// Writes the selected gun into a slot by its number alone. Guns 1 to 5 always go to
-    /// "PrimaryWeapon" and guns 6 to 10 always go to "SecondaryWeapon". The current primaryNum only
-    /// picks which branch runs, not the result. For example, gun 7 with primary 3 and gun 7 with
-    /// primary 8 both set "SecondaryWeapon" to 7.
+    /// Writes the selected gun into the slot that holds its kind. Rifles are guns 1 to 5 and
+    /// snipers 6 to 10; primaryNum tells which kind the primary slot holds. For example, gun 7 with
+    /// primary 3 sets "SecondaryWeapon" to 7, and gun 7 with primary 8 sets "PrimaryWeapon" to 7.
     /// </summary>
     public void OnEquip()
     {
@@ -726,7 +725,7 @@ public partial class WeaponUpgradation : MonoBehaviour
         }
         else if (primaryNum > 5 && gunNumber > 5)
         {
-            PlayerPrefs.SetInt("SecondaryWeapon", gunNumber);
+            PlayerPrefs.SetInt("PrimaryWeapon", gunNumber);
             equiped.SetActive(true);
             equip.SetActive(false);
         }
@@ -738,7 +737,7 @@ public partial class WeaponUpgradation : MonoBehaviour
         }
         else if (primaryNum > 5 && gunNumber <= 5)
         {
-            PlayerPrefs.SetInt("PrimaryWeapon", gunNumber);
+            PlayerPrefs.SetInt("SecondaryWeapon", gunNumber);
             equiped.SetActive(true);
             equip.SetActive(false);
         }

@@ -62,6 +62,8 @@ public class MenuTests : Play
         Assert.Equal("300", Label("MainMenuUI.dailyCashR"));
         Tap("MainMenuUI.DailyRewardCollect");
         Assert.Equal(700, Pref("cash"));
+        Scene.Load("menu");
+        Assert.True(Shown("MainMenuUI.awardedButton[0]") && Shown("MainMenuUI.awardedButton[1]"));
     }
 
     [Fact]
@@ -201,11 +203,11 @@ public class MenuTests : Play
         Assert.True(Shown("MissionController.missionStar"));
         Wait(0.9f);
         Assert.False(Shown("MissionController.loadingPanel"));
-        Wait(0.2f);
-        Assert.True(Shown("MissionController.loadingPanel") && Shown("MissionController.LoadingCont") && !Shown("MissionController.missionPanel"));
-        Tap("MissionController.OnStart");
-        Assert.Equal(2, Pref("energy"));
-        Wait(1.1f);
+        Assert.Contains("loading scene 1 (level)", Logged(() => Wait(0.2f)));
+        Assert.NotNull(Scene.Find<GameController>());
+
+        Scene.Load("menu");
+        Set("energy", 2);
         Tap("MissionController.OnStart");
         Assert.Equal(2, Pref("energy"));
         Assert.True(Shown("MissionController.energyBuy"));
@@ -299,6 +301,10 @@ public class MenuTests : Play
         Wait(0.02f);
         Assert.Equal("00:00:00", Label("EnergyTimer.time"));
         Assert.Equal("40", Label("EnergyTimer.energyCount"));
+        Set("energy", 10);
+        PlayerPrefs.SetString("energyTime", DateTime.Now.AddDays(-1).AddMinutes(-30).ToString());
+        Wait(0.02f);
+        Assert.Equal(40, Pref("energy"));
     }
 
     [Fact]

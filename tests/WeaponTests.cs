@@ -97,6 +97,12 @@ public class WeaponTests : Play
         Set("Rifle", 3);
         Tap("WeaponUpgradation.OnEquip");
         Assert.Equal((3, 7), (Pref("PrimaryWeapon"), Pref("SecondaryWeapon")));
+        Tap("MissionController.mainChange");
+        Set("Rifle", 6);
+        Tap("WeaponUpgradation.OnEquip");
+        Set("Rifle", 1);
+        Tap("WeaponUpgradation.OnEquip");
+        Assert.Equal((6, 1), (Pref("PrimaryWeapon"), Pref("SecondaryWeapon")));
 
         Assert.Contains("AdMob banner shown", Logged(() => Tap("WeaponUpgradation.CashBuy")));
         Tap("WeaponUpgradation.GoldBuy");
