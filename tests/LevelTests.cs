@@ -4,12 +4,6 @@ using Xunit;
 /// <summary>The level scene's jobs, one test each.</summary>
 public class LevelTests : Play
 {
-    static void Level(int number)
-    {
-        Set("LevelCount", number);
-        Scene.Load("level");
-    }
-
     /// <summary>Kills the whole wave, as the enemies would, and waits for the win panel.</summary>
     static void Win()
     {

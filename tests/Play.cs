@@ -23,6 +23,21 @@ public abstract class Play
     protected static int Pref(string key) { return PlayerPrefs.GetInt(key); }
     protected static void Set(string key, int value) { PlayerPrefs.SetInt(key, value); }
 
+    /// <summary>The menu after a first launch, with the upgrade screen opened on the primary gun.</summary>
+    protected static void OpenOnPrimary()
+    {
+        Scene.Load("menu");
+        Tap("MissionController.OnPWeaponUpgrade");
+        Wait(0.02f);
+    }
+
+    /// <summary>The level scene, loaded for that mission.</summary>
+    protected static void Level(int number)
+    {
+        Set("LevelCount", number);
+        Scene.Load("level");
+    }
+
     static GameObject Named(string name)
     {
         return Engine.Objects.First(g => g.name == name);

@@ -8,8 +8,7 @@ public class RuleTests : Play
     [Fact]
     public void PriceLadderSwitchesToGoldAtLevelThreeAndCapsAtFive()
     {
-        Scene.Load("menu");
-        Tap("MissionController.OnPWeaponUpgrade");
+        OpenOnPrimary();
         Set("R1D", 3);
         Set("cash", 5000);
         Set("gold", 30);
@@ -32,9 +31,7 @@ public class RuleTests : Play
     [Fact]
     public void UnownedGunIsRefused()
     {
-        Scene.Load("menu");
-        Tap("MissionController.OnPWeaponUpgrade");
-        Wait(0.02f);
+        OpenOnPrimary();
         Tap("WeaponUpgradation.OnRight");
         Assert.Equal("mp5", Label("WeaponUpgradation.GunName"));
         Assert.False(Shown("WeaponUpgradation.right"));
@@ -139,8 +136,7 @@ public class RuleTests : Play
         {
             Engine.Reset();
             for (int i = 0; i < stars; i++) Set("L" + (firstStarred + i / 3) + "S" + (i % 3 + 1), 1);
-            Set("LevelCount", level);
-            Scene.Load("level");
+            Level(level);
             Tap("GameController.OnWinNext");
             Assert.Equal(next, Pref("LevelCount"));
             Assert.Equal((next > level ? 1 : 0, next == level && level < 30 ? 1 : 0), (Pref("InGame"), Pref("InGameL")));
@@ -152,8 +148,7 @@ public class RuleTests : Play
     [Fact]
     public void WinStarsForTimeHealthAndHeadshots()
     {
-        Set("LevelCount", 1);
-        Scene.Load("level");
+        Level(1);
         PlayerPrefs.SetFloat("PlayerHealth", 59f);
         PlayerPrefs.SetFloat("PlayerMax", 100f);
         CountDown.timeLeft = 29f;
@@ -162,8 +157,7 @@ public class RuleTests : Play
         Assert.True(Shown("GameController.winPanel") && !Shown("GameController.star2") && !Shown("GameController.star3"));
         Assert.Equal((1, 0, 0), (Pref("L1S1"), Pref("L1S2"), Pref("L1S3")));
 
-        Set("LevelCount", 2);
-        Scene.Load("level");
+        Level(2);
         PlayerPrefs.SetFloat("PlayerHealth", 60f);
         Set("HeadShots", 2);
         Set("EnemyKilled", 8);
@@ -191,8 +185,7 @@ public class RuleTests : Play
             {
                 Tap(tap);
             }
-            Set("LevelCount", 1);
-            Scene.Load("level");
+            Level(1);
             Tap("GameController.OnPause");
             Tap("GameController.OnPauseResume");
             Set("EnemyKilled", 8);
@@ -254,8 +247,7 @@ public class RuleTests : Play
     [Fact]
     public void PauseStopsCoroutinesUntilResume()
     {
-        Set("LevelCount", 1);
-        Scene.Load("level");
+        Level(1);
         Set("gernade", 3);
         Tap("GameController.OnGernade");
         Tap("GameController.OnPause");

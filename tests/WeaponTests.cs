@@ -3,14 +3,6 @@ using Xunit;
 /// <summary>The weapon upgrade screen's jobs, one test each.</summary>
 public class WeaponTests : Play
 {
-    /// <summary>The menu after a first launch, with the upgrade screen opened on the primary gun.</summary>
-    static void OpenOnPrimary()
-    {
-        Scene.Load("menu");
-        Tap("MissionController.OnPWeaponUpgrade");
-        Wait(0.02f);
-    }
-
     [Fact]
     public void WeaponUpgradeScreen()
     {
