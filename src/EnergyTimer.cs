@@ -21,9 +21,12 @@ public class EnergyTimer : MonoBehaviour
     public GameObject particles;
     void Start ()
     {
-        // Restarts the refill countdown every time this object starts, even when energy is already
-        // low.
-        PlayerPrefs.SetString("energyTime", System.DateTime.Now.ToString());
+        // The refill countdown starts over only while energy is full (or was never timed), so a
+        // player who is low keeps the time already waited.
+        if (PlayerPrefs.GetInt("energy") >= 40 || !PlayerPrefs.HasKey("energyTime"))
+        {
+            PlayerPrefs.SetString("energyTime", System.DateTime.Now.ToString());
+        }
 	}
 	
 	void Update ()

@@ -695,8 +695,8 @@ public class GameController : MonoBehaviour {
 
 		switch (levelNumber){
 
-			// In level 1, star3 is awarded for health and star2 for time. In levels 2 to 30, star2
-			// is awarded for health and star3 for headshots.
+			// Each level awards star2 for the goal shown as its second mission and star3 for the
+			// third: a target time, a share of health or a number of headshots.
 			case 1:
 
 				// "L<n>S1" counts the completion star, and OnWinNext adds these keys up to decide
@@ -740,11 +740,11 @@ public class GameController : MonoBehaviour {
 			case 3:
 				PlayerPrefs.SetInt ("level3", 1);
 				PlayerPrefs.SetInt ("L3S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 210f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L3S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 4) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L3S3", 1);
 				}
@@ -757,12 +757,12 @@ public class GameController : MonoBehaviour {
 			case 4:
 				PlayerPrefs.SetInt ("level4", 1);
 				PlayerPrefs.SetInt ("L4S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 180f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L4S2", 1);
 
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (healthP >= 55f) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L4S3", 1);
 				}
@@ -775,12 +775,12 @@ public class GameController : MonoBehaviour {
 			case 5:
 				PlayerPrefs.SetInt ("level5", 1);
 				PlayerPrefs.SetInt ("L5S1", 1);
-				if (healthP >= 60f) {
+				if (healthP >= 50f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L5S2", 1);
 
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 4) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L5S3", 1);
 
@@ -798,7 +798,7 @@ public class GameController : MonoBehaviour {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L6S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 4) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L6S3", 1);
 				}
@@ -811,11 +811,11 @@ public class GameController : MonoBehaviour {
 			case 7:
 				PlayerPrefs.SetInt ("level7", 1);
 				PlayerPrefs.SetInt ("L7S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 150f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L7S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (healthP >= 60f) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L7S3", 1);
 
@@ -833,7 +833,7 @@ public class GameController : MonoBehaviour {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L8S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 5) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L8S3", 1);
 
@@ -847,11 +847,11 @@ public class GameController : MonoBehaviour {
 			case 9:
 				PlayerPrefs.SetInt ("level9", 1);
 				PlayerPrefs.SetInt ("L9S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 150f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L9S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 5) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L9S3", 1);
 				}
@@ -869,7 +869,7 @@ public class GameController : MonoBehaviour {
 					PlayerPrefs.SetInt ("L10S2", 1);
 
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 5) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L10S3", 1);
 
@@ -883,11 +883,11 @@ public class GameController : MonoBehaviour {
 			case 11:
 				PlayerPrefs.SetInt ("level11", 1);
 				PlayerPrefs.SetInt ("L11S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 210f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L11S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (healthP >= 40f) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L11S3", 1);
 				}
@@ -900,12 +900,12 @@ public class GameController : MonoBehaviour {
 			case 12:
 				PlayerPrefs.SetInt ("level12", 1);
 				PlayerPrefs.SetInt ("L12S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 150f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L12S2", 1);
 
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 5) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L12S3", 1);
 				}
@@ -918,11 +918,11 @@ public class GameController : MonoBehaviour {
 			case 13:
 				PlayerPrefs.SetInt ("level13", 1);
 				PlayerPrefs.SetInt ("L13S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 210f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L13S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (healthP >= 40f) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L13S3", 1);
 				}
@@ -935,12 +935,12 @@ public class GameController : MonoBehaviour {
 			case 14:
 				PlayerPrefs.SetInt ("level14", 1);
 				PlayerPrefs.SetInt ("L14S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 240f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L14S2", 1);
 
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (healthP >= 40f) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L14S3", 1);
 
@@ -954,11 +954,11 @@ public class GameController : MonoBehaviour {
 			case 15:
 				PlayerPrefs.SetInt ("level15", 1);
 				PlayerPrefs.SetInt ("L15S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 210f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L15S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 5) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L15S3", 1);
 				}
@@ -971,11 +971,11 @@ public class GameController : MonoBehaviour {
 			case 16:
 				PlayerPrefs.SetInt ("level16", 1);
 				PlayerPrefs.SetInt ("L16S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 180f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L16S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (healthP >= 40f) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L16S3", 1);
 
@@ -989,11 +989,11 @@ public class GameController : MonoBehaviour {
 			case 17:
 				PlayerPrefs.SetInt ("level17", 1);
 				PlayerPrefs.SetInt ("L17S1", 1);
-				if (healthP >= 60f) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 5) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L17S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (healthP >= 35f) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L17S3", 1);
 				}
@@ -1006,11 +1006,11 @@ public class GameController : MonoBehaviour {
 			case 18:
 				PlayerPrefs.SetInt ("level18", 1);
 				PlayerPrefs.SetInt ("L18S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 150f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L18S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 5) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L18S3", 1);
 				}
@@ -1023,11 +1023,11 @@ public class GameController : MonoBehaviour {
 			case 19:
 				PlayerPrefs.SetInt ("level19", 1);
 				PlayerPrefs.SetInt ("L19S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 120f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L19S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (healthP >= 30f) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L19S3", 1);
 				}
@@ -1040,11 +1040,11 @@ public class GameController : MonoBehaviour {
 			case 20:
 				PlayerPrefs.SetInt ("level20", 1);
 				PlayerPrefs.SetInt ("L20S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 120f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L20S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 4) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L20S3", 1);
 
@@ -1058,11 +1058,11 @@ public class GameController : MonoBehaviour {
 			case 21:
 				PlayerPrefs.SetInt ("level21", 1);
 				PlayerPrefs.SetInt ("L21S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 150f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L21S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 5) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L21S3", 1);
 
@@ -1076,11 +1076,11 @@ public class GameController : MonoBehaviour {
 			case 22:
 				PlayerPrefs.SetInt ("level22", 1);
 				PlayerPrefs.SetInt ("L22S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 120f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L22S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (healthP >= 30f) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L22S3", 1);
 				}
@@ -1093,11 +1093,11 @@ public class GameController : MonoBehaviour {
 			case 23:
 				PlayerPrefs.SetInt ("level23", 1);
 				PlayerPrefs.SetInt ("L23S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 150f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L23S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 6) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L23S3", 1);
 				}
@@ -1110,11 +1110,11 @@ public class GameController : MonoBehaviour {
 			case 24:
 				PlayerPrefs.SetInt ("level24", 1);
 				PlayerPrefs.SetInt ("L24S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 120f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L24S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (healthP >= 30f) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L24S3", 1);
 				}
@@ -1127,11 +1127,11 @@ public class GameController : MonoBehaviour {
 			case 25:
 				PlayerPrefs.SetInt ("level25", 1);
 				PlayerPrefs.SetInt ("L25S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 120f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L25S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 6) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L25S3", 1);
 				}
@@ -1144,11 +1144,11 @@ public class GameController : MonoBehaviour {
 			case 26:
 				PlayerPrefs.SetInt ("level26", 1);
 				PlayerPrefs.SetInt ("L26S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 150f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L26S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (healthP >= 30f) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L26S3", 1);
 
@@ -1162,11 +1162,11 @@ public class GameController : MonoBehaviour {
 			case 27:
 				PlayerPrefs.SetInt ("level27", 1);
 				PlayerPrefs.SetInt ("L27S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 150f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L27S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 7) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L27S3", 1);
 				}
@@ -1179,11 +1179,11 @@ public class GameController : MonoBehaviour {
 			case 28:
 				PlayerPrefs.SetInt ("level28", 1);
 				PlayerPrefs.SetInt ("L28S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 150f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L28S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (healthP >= 20f) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L28S3", 1);
 
@@ -1196,11 +1196,11 @@ public class GameController : MonoBehaviour {
 			case 29:
 				PlayerPrefs.SetInt ("level29", 1);
 				PlayerPrefs.SetInt ("L29S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 210f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L29S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (PlayerPrefs.GetInt ("HeadShots") >= 8) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L29S3", 1);
 
@@ -1213,11 +1213,11 @@ public class GameController : MonoBehaviour {
 			// Unlike the other levels, case 30 writes no "level30" key.
 			case 30:
 				PlayerPrefs.SetInt ("L30S1", 1);
-				if (healthP >= 60f) {
+				if (timeUsed <= 210f) {
 					PlayerPrefs.SetInt ("star2", 1);
 					PlayerPrefs.SetInt ("L30S2", 1);
 				}
-				if (PlayerPrefs.GetInt ("HeadShots") >= 3) {
+				if (healthP >= 20f) {
 					PlayerPrefs.SetInt ("star3", 1);
 					PlayerPrefs.SetInt ("L30S3", 1);
 
@@ -1316,8 +1316,10 @@ public class GameController : MonoBehaviour {
 		// show up right away.
 		grenadeCount.text = PlayerPrefs.GetInt ("gernade").ToString();
 		healthCount.text = PlayerPrefs.GetInt ("health").ToString();
-		// Both sliders write to the same key, so mouseSens1's value is the one that ends up saved.
-		PlayerPrefs.SetFloat ("MouseSensitivity", mouseSens.value);
+		// Both sliders share one key: the one moved since the last frame sets the other, then
+		// that value is saved.
+		if (mouseSens.value != PlayerPrefs.GetFloat ("MouseSensitivity")) mouseSens1.value = mouseSens.value;
+		else mouseSens.value = mouseSens1.value;
 		PlayerPrefs.SetFloat ("MouseSensitivity", mouseSens1.value);
 		totalEnemies = PlayerPrefs.GetInt ("TotalEnemies");
 		enemiesKilled = PlayerPrefs.GetInt ("EnemyKilled");

@@ -757,37 +757,44 @@ public class MainMenuUI : MonoBehaviour
     /// </summary>
     public void ShowDailyState()
     {
-        // Locked days lose both buttons. Ready and collected days are not reset here, so their
-        // buttons keep whatever state was set earlier.
+        // Locked days lose both buttons and show their tile again, as a new cycle starts. Ready
+        // and collected days are not reset here, so their buttons keep whatever state was set
+        // earlier.
         if (PlayerPrefs.GetInt("day1") == 0)
         {
             receiveButton[0].SetActive(false);
             awardedButton[0].SetActive(false);
+            mainDaily[0].SetActive(true);
         }
         if (PlayerPrefs.GetInt("day2") == 0)
         {
             receiveButton[1].SetActive(false);
             awardedButton[1].SetActive(false);
+            mainDaily[1].SetActive(true);
         }
         if (PlayerPrefs.GetInt("day3") == 0)
         {
             receiveButton[2].SetActive(false);
             awardedButton[2].SetActive(false);
+            mainDaily[2].SetActive(true);
         }
         if (PlayerPrefs.GetInt("day4") == 0)
         {
             receiveButton[3].SetActive(false);
             awardedButton[3].SetActive(false);
+            mainDaily[3].SetActive(true);
         }
         if (PlayerPrefs.GetInt("day5") == 0)
         {
             receiveButton[4].SetActive(false);
             awardedButton[4].SetActive(false);
+            mainDaily[4].SetActive(true);
         }
         if (PlayerPrefs.GetInt("day6") == 0)
         {
             receiveButton[5].SetActive(false);
             awardedButton[5].SetActive(false);
+            mainDaily[5].SetActive(true);
         }
 
             // Only the first ready day in the 1..6 order shows its receive button, so at most one

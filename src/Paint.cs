@@ -33,8 +33,8 @@ public class Paint : MonoBehaviour
                 MeshCollider meshCollider = hit.collider as MeshCollider;
 
                 // textureCoord is only filled in for MeshCollider hits, and painting needs a main
-                // texture, so any other hit is skipped.
-                if (rend == null || rend.sharedMaterial == null || rend.sharedMaterial.mainTexture == null || meshCollider == null)
+                // texture that is a Texture2D, so any other hit is skipped.
+                if (rend == null || rend.sharedMaterial == null || !(rend.sharedMaterial.mainTexture is Texture2D) || meshCollider == null)
                     return;
 
                 // The main texture must be a readable Texture2D, because SetPixel requires

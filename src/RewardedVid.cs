@@ -88,10 +88,15 @@ public class RewardedVid : MonoBehaviour
 	/// Label shown briefly when no video ad is available
 	/// </summary>
 	public GameObject labelNo;
+	/// <summary>
+	/// The Vungle reward handler that Start subscribes and OnDestroy releases
+	/// </summary>
+	System.Action<string, AdFinishedEventArgs> vungleFinished;
 
 	/// <summary>
 	/// Subscribes the AdMob and Vungle reward handlers for the lifetime of this object; each
 	/// handler opens the collection panel and records which reward OnCollection should pay.
+	/// OnDestroy releases them, so a reloaded scene does not add a second pair.
 	/// </summary>
 	private void Start (){
 		
@@ -100,8 +105,13 @@ public class RewardedVid : MonoBehaviour
 
 		// The "reward" key picks the item: 1 is 300 cash, 2 is 10 gold, 3 is 10 energy, 4 is a
 		// spin. Any other value opens no panel, so no reward is queued.
-		Vungle.onAdFinishedEvent += (placementID, args) =>
+		vungleFinished = (placementID, args) =>
 		{
+			// As with the other networks, only a video watched to the end pays.
+			if (!args.IsCompletedView)
+			{
+				return;
+			}
 			if (PlayerPrefs.GetInt ("reward")==1)
 			{
 				// rewardedScene is the code OnCollection reads to pay out; video rewards use 3 to
@@ -144,6 +154,12 @@ public class RewardedVid : MonoBehaviour
 				collectionPanel.SetActive (true);
 			}
 		};
+		Vungle.onAdFinishedEvent += vungleFinished;
+	}
+
+	private void OnDestroy (){
+		admob.Admob.Instance().rewardedVideoEventHandler -= onRewardedEvent;
+		Vungle.onAdFinishedEvent -= vungleFinished;
 	}
 
 	#region Admob
@@ -214,9 +230,8 @@ public class RewardedVid : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Adds the pending reward to saved progress. rewardedScene is not reset afterwards, so a
-	/// second press pays the same reward again; an unknown or zero value pays nothing but still
-	/// shows the glow.
+	/// Adds the pending reward to saved progress. rewardedScene is reset afterwards, so a second
+	/// press pays nothing; an unknown or zero value pays nothing but still shows the glow.
 	/// </summary>
 	public void OnCollection()
 	{
@@ -251,6 +266,7 @@ public class RewardedVid : MonoBehaviour
 		{
 			PlayerPrefs.SetInt ("energy", PlayerPrefs.GetInt ("energy") + 5);
 		}
+		PlayerPrefs.SetInt ("rewardedScene", 0);
 		particle.SetActive (true);
 		StartCoroutine (waitAd ());
 	}
@@ -482,7 +498,7 @@ public class RewardedVid : MonoBehaviour
 			// Reloads straight after playing so the next call has an ad ready.
 			Vungle.loadAd ("REWARDED_PLACEMENT_ID");
 		}
-		else if(Advertisement.IsReady())
+		else if(Advertisement.IsReady("rewardedVideoZone"))
 		{
 			PlayerPrefs.SetInt ("VideoAllow", 0);
 			ShowAD ("rewardedVideoZone");
@@ -498,8 +514,9 @@ public class RewardedVid : MonoBehaviour
 		else if(HZIncentivizedAd.isAvailable())
 		{
 			PlayerPrefs.SetInt ("VideoAllow", 0);
-			// heyzaponce stops the "available" state from showing a second ad. It is never reset,
-			// so within this object's lifetime Heyzap shows at most one ad.
+			// heyzaponce stops the "available" state from showing a second ad for this request. It
+			// is reset for each new request, so every Heyzap request shows one ad.
+			heyzaponce = false;
 			HZIncentivizedAd.AdDisplayListener fetchListener = delegate(string adState, string adTag)
 			{
 				//Check, if there is an HZIncentivizedAD available to display

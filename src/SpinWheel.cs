@@ -25,6 +25,7 @@ public class SpinWheel : MonoBehaviour
     public Text cashCount, goldCount, energyCount, energyTime, time;
     public GameObject particles;
     private int goldSpin;
+    private bool collected;
     void Start()
     {
         cam = GameObject.FindGameObjectWithTag("MainCamera");
@@ -71,11 +72,12 @@ public class SpinWheel : MonoBehaviour
     }
     /// <summary>
     /// Paid spin: costs 10 gold and leaves the free-spin key and its timer untouched. goldSpin
-    /// blocks repeat taps until spinnerWaiter clears it.
+    /// blocks repeat taps until spinnerWaiter clears it, and no paid spin starts while the wheel
+    /// turns.
     /// </summary>
     public void OnGoldSpin()
     {
-        if (goldSpin == 0)
+        if (goldSpin == 0 && !spinning)
         {
             cam.GetComponent<AudioSource>().PlayOneShot(clickSound);
             if (PlayerPrefs.GetInt("gold") >= 10)
@@ -154,6 +156,7 @@ public class SpinWheel : MonoBehaviour
         }
         transform.eulerAngles = new Vector3(0.0f, 0.0f, maxAngle+startAngle);
         spinning = false;
+        collected = false;
         rewardPanel.SetActive(true);
         // Prize codes: 1 and 6 energy, 2 and 4 gold, 3 and 7 cash, 5 and 8 grenade; any other code
         // shows no icon. OnCollect uses the same mapping.
@@ -181,7 +184,12 @@ public class SpinWheel : MonoBehaviour
         cam.GetComponent<AudioSource>().PlayOneShot(bonusSound);
         
         // Energy +5, gold +5, cash +200, grenade +1; itemNumber still holds the slot from the last
-        // spin.
+        // spin, and each spin's prize is granted once.
+        if (collected)
+        {
+            return;
+        }
+        collected = true;
         if (prize[itemNumber] == 1 || prize[itemNumber] == 6)
         {
             PlayerPrefs.SetInt("energy", PlayerPrefs.GetInt("energy") + 5);

@@ -778,10 +778,10 @@ public partial class WeaponUpgradation : MonoBehaviour
                         fullyUpgraded.SetActive(true);
                         canBullets.SetActive(false);
                     }
-                    // Here a maxed range hides only canRange. buyUpgrade and fullyUpgraded are
-                    // changed only by the damage and bullets checks for this gun.
                     if (PlayerPrefs.GetInt("S4R") == 5)
                     {
+                        buyUpgrade.SetActive(false);
+                        fullyUpgraded.SetActive(true);
                         canRange.SetActive(false);
                     }
                     damageBar.fillAmount = PlayerPrefs.GetInt("S4D") * 0.2f;
@@ -855,10 +855,10 @@ public partial class WeaponUpgradation : MonoBehaviour
                         fullyUpgraded.SetActive(true);
                         canBullets.SetActive(false);
                     }
-                    // As with gun 9, reaching range 5 hides only canRange. It does not change
-                    // buyUpgrade or fullyUpgraded.
                     if (PlayerPrefs.GetInt("S5R") == 5)
                     {
+                        buyUpgrade.SetActive(false);
+                        fullyUpgraded.SetActive(true);
                         canRange.SetActive(false);
                     }
                     damageBar.fillAmount = PlayerPrefs.GetInt("S5D") * 0.2f;

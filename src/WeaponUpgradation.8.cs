@@ -2199,6 +2199,7 @@ public partial class WeaponUpgradation : MonoBehaviour
                         particleEffect.SetActive(true);
                         StartCoroutine(waitParticle());
                         PlayerPrefs.SetInt("S3Bu", 5);
+                        canBullets.SetActive(false);
                     }
                     else
                     {

@@ -683,9 +683,11 @@ public partial class WeaponUpgradation: MonoBehaviour
             }
             else if (PlayerPrefs.GetInt("Rifle") == 10)
             {
+                GunName.text = "msr-Elite";
+                gunType.text = "Sniper";
+
                 // This is the last sniper, so the right arrow is always hidden. The left arrow
-                // depends on "sniper4". This branch sets neither GunName nor gunType, so those
-                // labels keep whatever text they already had.
+                // depends on "sniper4".
                 if(PlayerPrefs.GetInt("sniper4")==1)
                 {
                     left.SetActive(true);

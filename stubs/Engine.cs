@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's object model and player loop (UnityEngine): GameObjects with
-// components, the MonoBehaviour life cycle (OnEnable/OnDisable, Start, Update, LateUpdate),
-// coroutines and Invoke on scaled time. Engine is not Unity's: it is the one entry point through
+// components, the MonoBehaviour life cycle (OnEnable/OnDisable, Start, Update, LateUpdate,
+// OnDestroy), coroutines and Invoke on scaled time. Engine is not Unity's: it is the one entry point through
 // which the example and the tests run frames, press keys and unload a scene.
 using System;
 using System.Collections;
@@ -198,10 +198,12 @@ namespace UnityEngine
             later.Add(action);
         }
 
-        /// <summary>Unloads the scene: its active scripts get OnDisable and all their work stops.</summary>
+        /// <summary>Unloads the scene: its active scripts get OnDisable, every script OnDestroy, and all their work stops.</summary>
         public static void Unload()
         {
             foreach (var g in scene.ToArray()) if (g.activeSelf) g.SetActive(false);
+            foreach (var g in scene.ToArray())
+                foreach (var c in g.components) if (c is MonoBehaviour mb) Call(mb, "OnDestroy");
             scene.Clear();
             routines.Clear();
             invokes.Clear();

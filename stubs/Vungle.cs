@@ -1,10 +1,11 @@
-// Stand-in for the Vungle SDK (global namespace): ads by placement; a played ad raises
-// onAdFinishedEvent on a later frame.
+// Stand-in for the Vungle SDK (global namespace): ads by placement; a played ad is watched to the
+// end and raises onAdFinishedEvent on a later frame.
 using System;
 using UnityEngine;
 
 public class AdFinishedEventArgs
 {
+    public bool IsCompletedView;
 }
 
 public static class Vungle
@@ -22,7 +23,7 @@ public static class Vungle
     {
         if (AdNetwork.Show("Vungle", placementID, placementID))
         {
-            Engine.Later(() => onAdFinishedEvent?.Invoke(placementID, new AdFinishedEventArgs()));
+            Engine.Later(() => onAdFinishedEvent?.Invoke(placementID, new AdFinishedEventArgs { IsCompletedView = true }));
         }
     }
 }

@@ -100,8 +100,11 @@ public class LevelTests : Play
         Assert.Equal((1, 1), (Pref("L1S2"), Pref("L1S3")));
 
         Level(3);
+        PlayerPrefs.SetFloat("PlayerHealth", 10f);
+        Set("HeadShots", 3);
         Win();
         Assert.True(Shown("GameController.rateU") && Pref("rated") == 1);
+        Assert.Equal((1, 0), (Pref("L3S2"), Pref("L3S3")));
     }
 
     [Fact]

@@ -255,8 +255,10 @@ public class MenuTests : Play
     public void SpinWheel()
     {
         Scene.Load("menu");
+        Set("gold", 10);
         Tap("SpinWheel.Spin");
-        Assert.Equal(0, Pref("spin"));
+        Tap("SpinWheel.OnGoldSpin");
+        Assert.Equal((0, 10), (Pref("spin"), Pref("gold")));
         Wait(1f);
         Assert.False(Shown("SpinWheel.rewardPanel"));
         Wait(1.1f);
@@ -265,7 +267,8 @@ public class MenuTests : Play
         var icon = prize == 1 || prize == 6 ? "energy" : prize == 2 || prize == 4 ? "gold" : prize == 3 || prize == 7 ? "cash" : "gernade";
         Assert.True(Shown("SpinWheel." + icon));
         Tap("SpinWheel.OnCollect");
-        Assert.Equal(icon == "energy" ? 5 : icon == "gold" ? 5 : icon == "cash" ? 200 : 1, Pref(icon));
+        Tap("SpinWheel.OnCollect");
+        Assert.Equal(icon == "energy" ? 5 : icon == "gold" ? 15 : icon == "cash" ? 200 : 1, Pref(icon));
         Wait(1.1f);
         Assert.False(Shown("SpinWheel.rewardPanel"));
         Assert.StartsWith("11:59:", Label("SpinWheel.time"));
@@ -305,6 +308,11 @@ public class MenuTests : Play
         PlayerPrefs.SetString("energyTime", DateTime.Now.AddDays(-1).AddMinutes(-30).ToString());
         Wait(0.02f);
         Assert.Equal(40, Pref("energy"));
+        Set("energy", 10);
+        var waited = DateTime.Now.AddMinutes(-20).ToString();
+        PlayerPrefs.SetString("energyTime", waited);
+        Scene.Load("menu");
+        Assert.Equal(waited, PlayerPrefs.GetString("energyTime"));
     }
 
     [Fact]
@@ -328,6 +336,7 @@ public class MenuTests : Play
         Assert.True(Shown("RewardedVid.collectionPanel") && Shown("RewardedVid.cash"));
         Assert.Equal(("300", 0), (Label("RewardedVid.cashR"), Pref("VideoAllow")));
         Tap("RewardedVid.OnCollection");
+        Tap("RewardedVid.OnCollection");
         Assert.Equal(300, Pref("cash"));
         Wait(1.1f);
         Assert.False(Shown("RewardedVid.collectionPanel"));
@@ -346,6 +355,8 @@ public class MenuTests : Play
         Assert.True(Shown("RewardedVid.spin"));
         Tap("RewardedVid.OnCollection");
         Assert.Equal((10, 10, 1), (Pref("gold"), Pref("energy"), Pref("spin")));
+        Scene.Load("menu");
+        Assert.Single(Vungle.onAdFinishedEvent.GetInvocationList());
     }
 
     [Fact]

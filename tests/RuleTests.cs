@@ -225,6 +225,11 @@ public class RuleTests : Play
         Assert.True(Shown("RewardedVid.collectionPanel") && Label("RewardedVid.cashR") == "300");
         Tap("RewardedVid.OnCollection");
         Assert.Equal(300, Pref("cash"));
+        Set("VideoAllow", 1);
+        Tap("RewardedVid.cashRewarded");
+        Wait(0.1f);
+        Tap("RewardedVid.cashRewarded");
+        Assert.Contains("Heyzap ad shown: incentivized", Logged(() => Wait(0.1f)));
     }
 
     [Fact]
