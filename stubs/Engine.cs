@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's object model and player loop (UnityEngine): GameObjects with
 // components, the MonoBehaviour life cycle (OnEnable/OnDisable, Start, Update, LateUpdate,
-// OnDestroy), coroutines and Invoke on scaled time. Engine is not Unity's: it is the one entry point through
-// which the example and the tests run frames, press keys and unload a scene.
+// OnDestroy), coroutines and Invoke on scaled time. Engine is not Unity's: it is the one entry
+// point through which the example and the tests run frames, press keys and unload a scene.
 using System;
 using System.Collections;
 using System.Collections.Generic;
