@@ -1263,10 +1263,10 @@ public class GameController : MonoBehaviour {
 	IEnumerator star3Wait(){
 		yield return new WaitForSeconds (1f);
 		star3.SetActive (true);
-		StartCoroutine (waitListern ());
+		StartCoroutine (waitListener ());
 	}
 
-	IEnumerator waitListern(){
+	IEnumerator waitListener(){
 		yield return new WaitForSeconds (1f);
 		AudioListener.volume = 0;
 	}

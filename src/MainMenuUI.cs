@@ -242,7 +242,7 @@ public class MainMenuUI : MonoBehaviour
     /// This coroutine hides the bonus effects after 1.5 s, giving the particle effect time to show
     /// before the panel closes.
     /// </summary>
-    IEnumerator fristTimeWait()
+    IEnumerator firstTimeWait()
     {
         yield return new WaitForSeconds(1.5f);
         particless.SetActive(false);
@@ -264,7 +264,7 @@ public class MainMenuUI : MonoBehaviour
         PlayerPrefs.SetInt("gernade",5);
         PlayerPrefs.SetInt("health",10);
         PlayerPrefs.SetInt("energy",80);
-        StartCoroutine(fristTimeWait());
+        StartCoroutine(firstTimeWait());
     }
 
     public void OnYesQuit()

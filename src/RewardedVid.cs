@@ -597,14 +597,14 @@ public class RewardedVid : MonoBehaviour
 	public void ShowAD(string zone = "rewardedVideoZone")//unity ads
 	{
 		ShowOptions options = new ShowOptions();
-		options.resultCallback = AdCallbackhanler;
+		options.resultCallback = AdCallbackHandler;
 		Advertisement.Show(zone, options);
 	}
 
 	/// <summary>
 	/// Only Finished pays; skipped or failed ads just log and leave VideoAllow unchanged.
 	/// </summary>
-	void AdCallbackhanler(ShowResult result)
+	void AdCallbackHandler(ShowResult result)
 	{
 		switch (result)
 		{
