@@ -1296,13 +1296,13 @@ public class GameController : MonoBehaviour {
 	/// <summary>
 	/// Blocks further grenade throws for 2 s of scaled time by holding gernade1 false.
 	/// </summary>
-	IEnumerator Waiter1(){
+	IEnumerator grenadeWaiter(){
 		gernade1 = false;
 		yield return new WaitForSeconds (2f);
 		gernade1 = true;
 
 	}
-	IEnumerator Waiter2(){
+	IEnumerator healthWaiter(){
 		health1 = false;
 		yield return new WaitForSeconds (2f);
 		health1 = true;
@@ -1385,7 +1385,7 @@ public class GameController : MonoBehaviour {
 			PlayerPrefs.SetInt("health", PlayerPrefs.GetInt("health") - 1);
 			healthInc = true;
 			healthCount.text = PlayerPrefs.GetInt("health").ToString();
-			StartCoroutine (Waiter2 ());
+			StartCoroutine (healthWaiter ());
 		}
 	}
 
@@ -1399,7 +1399,7 @@ public class GameController : MonoBehaviour {
 			PlayerPrefs.SetInt ("gernade", PlayerPrefs.GetInt ("gernade") - 1);
 			gernade = true;
 			grenadeCount.text = PlayerPrefs.GetInt ("gernade").ToString ();
-			StartCoroutine (Waiter1 ());
+			StartCoroutine (grenadeWaiter ());
 		}
 	}
 
@@ -1540,16 +1540,16 @@ public class GameController : MonoBehaviour {
 			PlayerPrefs.SetInt ("LevelCount", PlayerPrefs.GetInt ("LevelCount") + 1);
 		}
 		else if (PlayerPrefs.GetInt ("LevelCount") < 20 && PlayerPrefs.GetInt ("LevelCount") >= 10) {
-			totalStarsC1 = PlayerPrefs.GetInt ("L1S1") + PlayerPrefs.GetInt ("L1S2") + PlayerPrefs.GetInt ("L1S3") + PlayerPrefs.GetInt ("L2S1") + PlayerPrefs.GetInt ("L2S2") + PlayerPrefs.GetInt ("L2S3")+ PlayerPrefs.GetInt ("L3S1") + PlayerPrefs.GetInt ("L3S2") + PlayerPrefs.GetInt ("L3S3")+ PlayerPrefs.GetInt ("L4S1") + PlayerPrefs.GetInt ("L4S2") + PlayerPrefs.GetInt ("L4S3")+ PlayerPrefs.GetInt ("L5S1") + PlayerPrefs.GetInt ("L5S2") + PlayerPrefs.GetInt ("L5S3")+ PlayerPrefs.GetInt ("L6S1") + PlayerPrefs.GetInt ("L6S2") + PlayerPrefs.GetInt ("L6S3")+ PlayerPrefs.GetInt ("L7S1") + PlayerPrefs.GetInt ("L7S2") + PlayerPrefs.GetInt ("L7S3")+ PlayerPrefs.GetInt ("L8S1") + PlayerPrefs.GetInt ("L8S2") + PlayerPrefs.GetInt ("L8S3")+ PlayerPrefs.GetInt ("L9S1") + PlayerPrefs.GetInt ("L9S2") + PlayerPrefs.GetInt ("L9S3")+ PlayerPrefs.GetInt ("L10S1") + PlayerPrefs.GetInt ("L10S2") + PlayerPrefs.GetInt ("L10S3");
-			if (totalStarsC1 >= 22) {
+			chapterStars = PlayerPrefs.GetInt ("L1S1") + PlayerPrefs.GetInt ("L1S2") + PlayerPrefs.GetInt ("L1S3") + PlayerPrefs.GetInt ("L2S1") + PlayerPrefs.GetInt ("L2S2") + PlayerPrefs.GetInt ("L2S3")+ PlayerPrefs.GetInt ("L3S1") + PlayerPrefs.GetInt ("L3S2") + PlayerPrefs.GetInt ("L3S3")+ PlayerPrefs.GetInt ("L4S1") + PlayerPrefs.GetInt ("L4S2") + PlayerPrefs.GetInt ("L4S3")+ PlayerPrefs.GetInt ("L5S1") + PlayerPrefs.GetInt ("L5S2") + PlayerPrefs.GetInt ("L5S3")+ PlayerPrefs.GetInt ("L6S1") + PlayerPrefs.GetInt ("L6S2") + PlayerPrefs.GetInt ("L6S3")+ PlayerPrefs.GetInt ("L7S1") + PlayerPrefs.GetInt ("L7S2") + PlayerPrefs.GetInt ("L7S3")+ PlayerPrefs.GetInt ("L8S1") + PlayerPrefs.GetInt ("L8S2") + PlayerPrefs.GetInt ("L8S3")+ PlayerPrefs.GetInt ("L9S1") + PlayerPrefs.GetInt ("L9S2") + PlayerPrefs.GetInt ("L9S3")+ PlayerPrefs.GetInt ("L10S1") + PlayerPrefs.GetInt ("L10S2") + PlayerPrefs.GetInt ("L10S3");
+			if (chapterStars >= 22) {
 				PlayerPrefs.SetInt ("InGame", 1);
 				PlayerPrefs.SetInt ("LevelCount", PlayerPrefs.GetInt ("LevelCount") + 1);
 			} else {
 				PlayerPrefs.SetInt ("InGameL", 1);
 			}
 		} else if (PlayerPrefs.GetInt ("LevelCount") < 30 && PlayerPrefs.GetInt("LevelCount") >= 20) {
-			totalStarsC1 = PlayerPrefs.GetInt ("L11S1") + PlayerPrefs.GetInt ("L11S2") + PlayerPrefs.GetInt ("L11S3") + PlayerPrefs.GetInt ("L12S1") + PlayerPrefs.GetInt ("L12S2") + PlayerPrefs.GetInt ("L12S3")+ PlayerPrefs.GetInt ("L13S1") + PlayerPrefs.GetInt ("L13S2") + PlayerPrefs.GetInt ("L13S3")+ PlayerPrefs.GetInt ("L14S1") + PlayerPrefs.GetInt ("L14S2") + PlayerPrefs.GetInt ("L14S3")+ PlayerPrefs.GetInt ("L15S1") + PlayerPrefs.GetInt ("L15S2") + PlayerPrefs.GetInt ("L15S3")+ PlayerPrefs.GetInt ("L16S1") + PlayerPrefs.GetInt ("L16S2") + PlayerPrefs.GetInt ("L16S3")+ PlayerPrefs.GetInt ("L17S1") + PlayerPrefs.GetInt ("L17S2") + PlayerPrefs.GetInt ("L17S3")+ PlayerPrefs.GetInt ("L18S1") + PlayerPrefs.GetInt ("L18S2") + PlayerPrefs.GetInt ("L18S3")+ PlayerPrefs.GetInt ("L19S1") + PlayerPrefs.GetInt ("L19S2") + PlayerPrefs.GetInt ("L19S3")+ PlayerPrefs.GetInt ("L20S1") + PlayerPrefs.GetInt ("L20S2") + PlayerPrefs.GetInt ("L20S3");
-			if (totalStarsC1 >= 23) {
+			chapterStars = PlayerPrefs.GetInt ("L11S1") + PlayerPrefs.GetInt ("L11S2") + PlayerPrefs.GetInt ("L11S3") + PlayerPrefs.GetInt ("L12S1") + PlayerPrefs.GetInt ("L12S2") + PlayerPrefs.GetInt ("L12S3")+ PlayerPrefs.GetInt ("L13S1") + PlayerPrefs.GetInt ("L13S2") + PlayerPrefs.GetInt ("L13S3")+ PlayerPrefs.GetInt ("L14S1") + PlayerPrefs.GetInt ("L14S2") + PlayerPrefs.GetInt ("L14S3")+ PlayerPrefs.GetInt ("L15S1") + PlayerPrefs.GetInt ("L15S2") + PlayerPrefs.GetInt ("L15S3")+ PlayerPrefs.GetInt ("L16S1") + PlayerPrefs.GetInt ("L16S2") + PlayerPrefs.GetInt ("L16S3")+ PlayerPrefs.GetInt ("L17S1") + PlayerPrefs.GetInt ("L17S2") + PlayerPrefs.GetInt ("L17S3")+ PlayerPrefs.GetInt ("L18S1") + PlayerPrefs.GetInt ("L18S2") + PlayerPrefs.GetInt ("L18S3")+ PlayerPrefs.GetInt ("L19S1") + PlayerPrefs.GetInt ("L19S2") + PlayerPrefs.GetInt ("L19S3")+ PlayerPrefs.GetInt ("L20S1") + PlayerPrefs.GetInt ("L20S2") + PlayerPrefs.GetInt ("L20S3");
+			if (chapterStars >= 23) {
 				PlayerPrefs.SetInt ("InGame", 1);
 				PlayerPrefs.SetInt ("LevelCount", PlayerPrefs.GetInt ("LevelCount") + 1);
 			} else {
@@ -1561,7 +1561,7 @@ public class GameController : MonoBehaviour {
 		Application.LoadLevel (0);
 	}
 	int healther;
-	int totalStarsC1;
+	int chapterStars;
 	public void Later(){
 		rateU.SetActive (false);
 	}

@@ -517,7 +517,7 @@ public class RewardedVid : MonoBehaviour
 			// heyzaponce stops the "available" state from showing a second ad for this request. It
 			// is reset for each new request, so every Heyzap request shows one ad.
 			heyzaponce = false;
-			HZIncentivizedAd.AdDisplayListener fetchListener = delegate(string adState, string adTag)
+			HZIncentivizedAd.AdDisplayListener displayListener = delegate(string adState, string adTag)
 			{
 				//Check, if there is an HZIncentivizedAD available to display
 				if(adState.Equals("available") && !heyzaponce) {
@@ -574,7 +574,7 @@ public class RewardedVid : MonoBehaviour
 
 				}
 			};
-			HZIncentivizedAd.setDisplayListener(fetchListener);
+			HZIncentivizedAd.setDisplayListener(displayListener);
 		}
 		//Label No
 		else

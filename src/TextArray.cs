@@ -26,7 +26,7 @@ public class TextArray : MonoBehaviour {
 		text [3] = "Get Daily Bonus".ToString ();
 		// Invoke the actual method 0.1 seconds after the object awakens, then every 3 seconds.
 
-		InvokeRepeating ("t1", 0.1f, 3);
+		InvokeRepeating ("StartTyping", 0.1f, 3);
 
 		// Setting the pause to -1 overrides any Inspector value, so letters appear one per frame.
 		letterPause = -1;
@@ -35,7 +35,7 @@ public class TextArray : MonoBehaviour {
 
 
 
-	void t1()
+	void StartTyping()
 
 	{
 

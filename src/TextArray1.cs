@@ -17,7 +17,7 @@ public class TextArray1 : MonoBehaviour {
 
 		// Invoke the actual method to run 0.1 seconds after the object awakens.
 
-		Invoke("t1", 0.1f);
+		Invoke("StartTyping", 0.1f);
 
 		// As in TextArray, this overrides the Inspector value, so letters appear one per frame.
 		letterPause = -1;
@@ -26,7 +26,7 @@ public class TextArray1 : MonoBehaviour {
 
 
 
-	void t1()
+	void StartTyping()
 
 	{
 
