@@ -1378,8 +1378,7 @@ public class GameController : MonoBehaviour {
 
 			// Having none left makes the press do nothing. Otherwise one health item is spent, and
 			// healthInc is set for whatever reads it.
-			healther = PlayerPrefs.GetInt("health");
-			if (healther == 0)
+			if (PlayerPrefs.GetInt("health") == 0)
 				return;
 
 			PlayerPrefs.SetInt("health", PlayerPrefs.GetInt("health") - 1);
@@ -1393,8 +1392,7 @@ public class GameController : MonoBehaviour {
 		if(gernade1){
 			// The grenade count is checked before spending, so it never drops below 0 through this
 			// method.
-			healther = PlayerPrefs.GetInt("gernade");
-			if (healther == 0)
+			if (PlayerPrefs.GetInt("gernade") == 0)
 				return;
 			PlayerPrefs.SetInt ("gernade", PlayerPrefs.GetInt ("gernade") - 1);
 			gernade = true;
@@ -1560,7 +1558,6 @@ public class GameController : MonoBehaviour {
 		// with no flag set.
 		Application.LoadLevel (0);
 	}
-	int healther;
 	int chapterStars;
 	public void Later(){
 		rateU.SetActive (false);

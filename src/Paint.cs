@@ -24,8 +24,6 @@ public class Paint : MonoBehaviour
     {
         if (ControlFreak2.CF2Input.GetMouseButton(0))
         {
-            Ray ray = Camera.main.ScreenPointToRay(ControlFreak2.CF2Input.mousePosition);
-
             RaycastHit hit;
             if (Physics.Raycast(cam.ScreenPointToRay(ControlFreak2.CF2Input.mousePosition), out hit))
             {

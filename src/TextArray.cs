@@ -20,10 +20,10 @@ public class TextArray : MonoBehaviour {
 
 		// Add them to the arrays.
 
-		text [0] = "Upgrade your Weapons".ToString ();
-		text [1] = "Buy new weapons".ToString ();
-		text [2] = "Spin every 12 hour".ToString();
-		text [3] = "Get Daily Bonus".ToString ();
+		text [0] = "Upgrade your Weapons";
+		text [1] = "Buy new weapons";
+		text [2] = "Spin every 12 hour";
+		text [3] = "Get Daily Bonus";
 		// Invoke the actual method 0.1 seconds after the object awakens, then every 3 seconds.
 
 		InvokeRepeating ("StartTyping", 0.1f, 3);
